@@ -339,6 +339,7 @@ public class Frm_SizeChange : Form
             (string.IsNullOrEmpty(Txt_NewHeight.Text)))
         {
             MessageBox.Show("表示内容に空欄の項目があります\r\n表示内容は全て入力してください", "異常");
+            DialogResult = DialogResult.None;
             return;
         }
 
@@ -360,6 +361,7 @@ public class Frm_SizeChange : Form
         catch (Exception ex)
         {
             Log.Instance.LogWrite(string.Format("Frm_SizeChange-Btn_OK_Click() {0}", ex));
+            DialogResult = DialogResult.None;
         }
     }
 

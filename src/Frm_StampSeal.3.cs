@@ -312,6 +312,97 @@ public partial class Frm_StampSeal : System.Windows.Forms.Form
     }
 
     /// <summary>
+    /// 編集画像のマウス押下
+    /// Ctrl+左/右クリックで拡大/縮小、点描画モードでは点を描き、それ以外は色の取込みと選択枠の開始
+    /// </summary>
+    private void Pct_EditStamp_MouseDown(object sender, MouseEventArgs e)
+    {
+        try
+        {
+            //画像読込前は何もしない
+            if (!SW_EditStap_Read) return;
+            if (SW_FormControlKeyDown)
+            {
+                if (e.Button == MouseButtons.Left) ImageMultiply += 1;
+                else if (e.Button == MouseButtons.Right) ImageMultiply -= 1;
+                else return;
+                EditStamp_Disp();
+                return;
+            }
+            if (e.Button != MouseButtons.Left || SW_EditStap_SpinMode) return;
+            if (SW_EditStap_WriteMode)
+            {
+                PointWrite(ToImagePoint(e.X), ToImagePoint(e.Y));
+                SW_EditStap_SavePossible = true;
+                Menu_EnabledSet();
+                return;
+            }
+            //クリックした画素の色を抽出色にする
+            Color wColor = BitMP_EditStamp.GetPixel(ToImagePoint(e.X), ToImagePoint(e.Y));
+            ForeColor_R = wColor.R;
+            ForeColor_G = wColor.G;
+            ForeColor_B = wColor.B;
+            SW_SrcIncSelect = true;
+            //選択枠の開始
+            PointStart = new Point(e.X, e.Y);
+            SW_ImageSelectStart = true;
+            SW_ImageSelect = false;
+            Pct_EditStamp.Refresh();
+            SelectCoordinate_Clear();
+            Menu_EnabledSet();
+        }
+        catch (Exception e1)
+        {
+            LogInstance.LogWrite(string.Format("Pct_EditStamp_MouseDown() {0}", e1));
+        }
+    }
+
+    /// <summary>
+    /// 編集画像のマウス移動(選択枠の描画)
+    /// </summary>
+    private void Pct_EditStamp_MouseMove(object sender, MouseEventArgs e)
+    {
+        if (SW_ImageSelectStart) SelectFrame_Draw(e.X, e.Y);
+    }
+
+    /// <summary>
+    /// 編集画像のマウス離し(選択枠の確定)
+    /// </summary>
+    private void Pct_EditStamp_MouseUp(object sender, MouseEventArgs e)
+    {
+        if (!SW_ImageSelectStart) return;
+        SW_ImageSelectStart = false;
+        if (SelectFrame_Draw(e.X, e.Y))
+        {
+            PointEnd = new Point(Math.Min(Math.Max(e.X, 0), Pct_EditStamp.Width - 1), Math.Min(Math.Max(e.Y, 0), Pct_EditStamp.Height - 1));
+            SW_ImageSelect = true;
+        }
+        Menu_EnabledSet();
+    }
+
+    /// <summary>
+    /// キー押下(Ctrlキーの状態、回転モードの左右キー)
+    /// </summary>
+    private void Frm_StampSeal_KeyDown(object sender, KeyEventArgs e)
+    {
+        if (e.Control) SW_FormControlKeyDown = true;
+        if (SW_EditStap_SpinMode && (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right))
+        {
+            ImageAngle += (e.KeyCode == Keys.Right) ? 1 : -1;
+            RotateImage();
+            e.Handled = true;
+        }
+    }
+
+    /// <summary>
+    /// キー離し(Ctrlキーが離されたことを編集画像の処理に伝える)
+    /// </summary>
+    private void Frm_StampSeal_KeyUp(object sender, KeyEventArgs e)
+    {
+        if (!e.Control) SW_FormControlKeyDown = false;
+    }
+
+    /// <summary>
     /// HSVの値が基準値±補正値の範囲内にあるか判定する
     /// </summary>
     private bool ColorHSV_AreaCheck(string HSV, int BasisPoint, int Correction, int Value)
@@ -671,13 +762,13 @@ public partial class Frm_StampSeal : System.Windows.Forms.Form
             {
                 Pct_EditStamp.Left = 0;
                 Pct_EditStamp.Top = 0;
-                Pct_EditStamp.SizeMode = PictureBoxSizeMode.AutoSize;
+                Pct_EditStamp.SizeMode = PictureBoxSizeMode.Zoom;
             }
             else
             {
                 Pct_EditStamp.Left = ImageEditMaxArea / 2 - Pct_EditStamp.Width / 2;
                 Pct_EditStamp.Top = ImageEditMaxArea / 2 - Pct_EditStamp.Height / 2;
-                Pct_EditStamp.SizeMode = PictureBoxSizeMode.AutoSize;
+                Pct_EditStamp.SizeMode = PictureBoxSizeMode.Zoom;
             }
             Pnl_EditStamp.AutoScroll = true;  //AutoScrollをセット
             Pnl_EditStamp.AutoScrollPosition = new Point(Math.Abs(this.BitMP_EditStamp.Width - ImageEditMaxArea) / 2, Math.Abs(this.BitMP_EditStamp.Height - ImageEditMaxArea) / 2);

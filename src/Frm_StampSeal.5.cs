@@ -28,7 +28,7 @@ namespace StampSeal
                     try
                     {
                         var Formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                        using (var Stream = new System.IO.FileStream(FileName, System.IO.FileMode.Open))
+                        using (var Stream = new System.IO.FileStream(OpnFileDlgStp.FileName, System.IO.FileMode.Open))
                         {
                             CALLOBJ = (StpData)Formatter.Deserialize(Stream);
                         }
@@ -232,7 +232,7 @@ namespace StampSeal
                         MessageBox.Show("印影エクスポートファイル(*.png)を選択してください", "異常");
                         return;
                     }
-                    if (System.IO.File.Exists(FileName)) { System.IO.File.Delete(FileName); }
+                    if (System.IO.File.Exists(ExportFileDlgStp.FileName)) { System.IO.File.Delete(ExportFileDlgStp.FileName); }
                     if (!SW_EditStap_SpinMode)
                     { BitMP_EditStamp.Save(ExportFileDlgStp.FileName); }
                     else

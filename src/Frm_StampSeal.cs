@@ -10,6 +10,57 @@ using static StampSeal.Frm_StampSeal;
 
 namespace StampSeal {
 	public partial class Frm_StampSeal : Form {
+		public Frm_StampSeal() {
+			InitializeComponent();
+		}
+
+		/**********************************************************************/
+		/**                                                                  **/
+		/** Frm_StampSeal_Load                                               **/
+		/**                                                                  **/
+		/**  機能：設定データ(StampSeal.ini)から色の初期値を読み込む             **/
+		/**                                                                  **/
+		/**********************************************************************/
+		private void Frm_StampSeal_Load(object sender, EventArgs e) {
+			try {
+				ReadWriteINIfile.IniFile_Read();
+				ForeColor_R = ReadWriteINIfile.IniFileData.ForeColor_R;
+				ForeColor_G = ReadWriteINIfile.IniFileData.ForeColor_G;
+				ForeColor_B = ReadWriteINIfile.IniFileData.ForeColor_B;
+				BackColor_R = ReadWriteINIfile.IniFileData.BackColor_R;
+				BackColor_G = ReadWriteINIfile.IniFileData.BackColor_G;
+				BackColor_B = ReadWriteINIfile.IniFileData.BackColor_B;
+				StmpColor_R = ReadWriteINIfile.IniFileData.ForeChgColor_R;
+				StmpColor_G = ReadWriteINIfile.IniFileData.ForeChgColor_G;
+				StmpColor_B = ReadWriteINIfile.IniFileData.ForeChgColor_B;
+				ColorInfo.RGB2HSV(ForeColor_R, ForeColor_G, ForeColor_B, out ForeColor_H, out ForeColor_S, out ForeColor_V);
+				ColorInfo.RGB2HSV(BackColor_R, BackColor_G, BackColor_B, out BackColor_H, out BackColor_S, out BackColor_V);
+				ColorInfo.RGB2HSV(StmpColor_R, StmpColor_G, StmpColor_B, out StmpColor_H, out StmpColor_S, out StmpColor_V);
+				Menu_EnabledSet();
+			}
+			catch (Exception er) {
+				LogInstance.LogWrite(String.Format("Frm_StampSeal_Load() {0}", er));
+			}
+		}
+
+		/**********************************************************************/
+		/**                                                                  **/
+		/** Frm_StampSeal_FormClosing                                        **/
+		/**                                                                  **/
+		/**  機能：未保存の画像データがあれば終了を確認する                      **/
+		/**                                                                  **/
+		/**********************************************************************/
+		private void Frm_StampSeal_FormClosing(object sender, FormClosingEventArgs e) {
+			try {
+				if (SW_EditStap_SavePossible) {
+					e.Cancel = MessageBox.Show("画像データを保存していません\r\n終了しますか", "終了確認", MessageBoxButtons.YesNo) == DialogResult.No;
+				}
+			}
+			catch (Exception er) {
+				LogInstance.LogWrite(String.Format("Frm_StampSeal_FormClosing() {0}", er));
+			}
+		}
+
 		/**********************************************************************/
 		/**                                                                  **/
 		/** Menu_Open_Click                                                  **/
@@ -40,7 +91,7 @@ namespace StampSeal {
 				}
 
 				try {
-					using (var fs = new FileStream(FilePath, FileMode.Open, FileAccess.Read)) {
+					using (var fs = new FileStream(OpnFileDlg.FileName, FileMode.Open, FileAccess.Read)) {
 						BitMP_OrgStamp = new Bitmap(fs);
 						// The check runs after the whole file has been decoded, so an oversized
 						// image is still read fully before it is rejected. On rejection the return
@@ -315,7 +366,8 @@ namespace StampSeal {
 				LogInstance.LogWrite(String.Format("Menu_End_Click() {0}", er));
 			}
 			// Close runs even if showing the dialog threw an exception. It returns only when the
-			// user answers No.
+			// user answers No. The question has been asked, so FormClosing does not ask again.
+			SW_EditStap_SavePossible = false;
 			Close();
 		}
 

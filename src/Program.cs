@@ -25,6 +25,18 @@ namespace StampSeal
     }
 
     /// <summary>
+    /// The .NET 6 Windows Forms template generates this class; for .NET Framework 4.8 it is here.
+    /// </summary>
+    internal static class ApplicationConfiguration
+    {
+        public static void Initialize()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+        }
+    }
+
+    /// <summary>
     /// Machine details read through WMI. These methods return null or an empty string on error,
     /// except GetSystemDriveVolumeSerialNumber, which can throw.
     /// </summary>

@@ -19,7 +19,7 @@ namespace StampSeal
         /// Undo.SetUndoData reads this flag. While it is false the undo history is capped at two
         /// entries; while true the history has no cap.
         /// </summary>
-        static Boolean Authentication = false;    //ライセンス認証 True=有 False=無
+        internal static Boolean Authentication = false;    //ライセンス認証 True=有 False=無
 
         //画像のMAXサイズ
         public static int ImageOrgMaxArea = 160;
@@ -28,6 +28,42 @@ namespace StampSeal
         /// and values, so changing this pair does not change that one.
         /// </summary>
         public static int ImageEditMaxArea = 500;
+        //扱える画像の幅・高さの上限(px)
+        public static int MaxPixcel = 4000;
+
+        /*****************************************************************
+        ' 編集状態
+        '****************************************************************/
+        private Bitmap BitMP_OrgStamp;               //修正用画像
+        private Bitmap BitMP_EditStamp;              //編集用画像（元画像）
+        private Bitmap BitMP_EditSpin;               //編集用画像（スピン）
+        private Bitmap BitMP_EditClone;              //編集用画像（クローン）
+        private Boolean SW_Permeation;               //背景透過
+        private Point PointStart = new Point(0, 0);  //スライス開始
+        private Point PointEnd = new Point(0, 0);    //スライス終了
+        private int ImageMultiply;                   //画像の倍率
+        private int ImageAngle;                      //画像の角度
+        private int ForeColor_R, ForeColor_G, ForeColor_B;       //元画像インクの色情報
+        private int ForeColor_H, ForeColor_S, ForeColor_V;       //元画像インクの色情報
+        private int StmpColor_R, StmpColor_G, StmpColor_B;       //元画像選択色情報
+        private int StmpColor_H, StmpColor_S, StmpColor_V;       //元画像選択色情報
+        private int BackColor_R, BackColor_G, BackColor_B;       //元画像背景色情報
+        private int BackColor_H, BackColor_S, BackColor_V;       //元画像背景色情報
+        private int StmpSealColor_R, StmpSealColor_G, StmpSealColor_B;     //印影選択境界色情報
+        private Boolean SW_ImageSelectStart;         //スライス開始するとき
+        private Boolean SW_ImageSelect;              //スライス範囲表示中
+        private Boolean SW_SrcIncSelect;             //スライス内onlyスライス内,strue=スライス外不透過
+        private Boolean SW_FormControlKeyDown;       //コントロールキーが押されたことをForm_Controlに伝える
+        private Boolean SW_EditStap_Read;            //印影データ読み込み
+        private Boolean SW_EditStap_SavePossible;    //保存可
+        private Boolean SW_EditStap_SpinMode;        //回転編集モード
+        private Boolean SW_AutoTrimming;             //自動トリミング
+        private Boolean SW_EditStap_WriteMode;       //編集モード時の取り込む又は廃棄する画像を表示
+        private Boolean StampDataFlg;                //印影データ
+        //選択枠の色は印影色に合わせる
+        private Color LineColor => Color.FromArgb(StmpSealColor_R, StmpSealColor_G, StmpSealColor_B);
+        private Log LogInstance = Log.Instance;
+        private Undo UndoObj = new Undo();
 
         /// <summary>
         /// Holds one alpha byte per pixel and a single ink colour, so a recoloured stamp can be
