@@ -416,9 +416,7 @@ namespace StampSeal {
 				int cH = HC2 - HC1;
 				int cS = SC2 - SC1;
 				int cV = VC2 - VC1;
-				// This picks cH when it is larger than cS and otherwise the larger of cS and cV,
-				// so cV is never weighed against cH. With gaps 30,10,50 it yields 30, not 50.
-				int WC = cH > cS ? cH : cS > cV ? cS : cV;
+				int WC = Math.Max(cH, Math.Max(cS, cV));
 
 				// WC is the largest of the three gaps between the outer and inner tolerances, so
 				// Mg maps that gap onto the 0 to 255 alpha range. With inner tolerances 10,20,20
@@ -485,12 +483,12 @@ namespace StampSeal {
 							img[pos + 3] = 0;
 						}
 						else {
-							// tX is how far the pixel lies beyond the inner tolerance, taken from
-							// the channels with the same nested comparison as WC. It is the
-							// distance into the soft band between the two tolerance ranges.
-							int tX = Math.Abs(ForeColor_H - H) - HC1 > Math.Abs(ForeColor_S - S) - SC1 ?
-							Math.Abs(ForeColor_H - H) - HC1 : Math.Abs(ForeColor_S - S) - SC1 > Math.Abs(ForeColor_V - V) - VC1 ?
-							Math.Abs(ForeColor_S - S) - SC1 : Math.Abs(ForeColor_V - V) - VC1;
+							// tX is how far the pixel lies beyond the inner tolerance, the largest
+							// over the channels, as WC is. It is the distance into the soft band
+							// between the two tolerance ranges. Hue is measured the short way round
+							// 0/359, as ColorHSV_AreaCheck wraps it.
+							int dH = Math.Abs(ForeColor_H - H);
+							int tX = Math.Max(Math.Min(dH, 360 - dH) - HC1, Math.Max(Math.Abs(ForeColor_S - S) - SC1, Math.Abs(ForeColor_V - V) - VC1));
 
 							// Alpha falls from 255 at the inner edge towards 0 at the outer edge,
 							// and the +0.5 rounds to the nearest value. With Mg 6.375 and tX 20,
