@@ -51,8 +51,8 @@ static class Ui
             seen.Add(modal);
             FieldInfo text = Field(modal, "msgbox_text");
             if (text != null) messages.Add((string)text.GetValue(modal));
-            if (next < answers.Length) answers[next++](modal);
-            else modal.DialogResult = DialogResult.Cancel;
+            try { if (next < answers.Length) answers[next++](modal); else modal.DialogResult = DialogResult.Cancel; }
+            catch (Exception ex) { messages.Add(ex.ToString()); modal.DialogResult = DialogResult.Cancel; }
         };
         timer.Start();
         action();
@@ -130,12 +130,27 @@ public abstract class FormTest : IDisposable
     protected static Bitmap Seal() => Ui.Picture(40, 40, (x, y) => x >= 10 && x < 30 && y >= 10 && y < 30 ? Color.FromArgb(200, 30, 40) : Color.White);
 
     /// <summary>Opens Seal() with the ini above and runs 印影画像データの作成.</summary>
-    protected void MakeStamp()
+    protected void MakeStamp(Bitmap picture = null)
     {
         WriteIni(Ini);
-        OpenPicture(Seal());
+        OpenPicture(picture ?? Seal());
         Ui.Click(Form, "Menu_Permeation_Click");
     }
+
+    protected void Mouse(string handler, int x, int y, MouseButtons button = MouseButtons.Left) =>
+        Ui.Call(Form, handler, null, new MouseEventArgs(button, 1, x, y, 0));
+
+    /// <summary>Drags a frame on the picture from (x1,y1) to (x2,y2).</summary>
+    protected void Drag(int x1, int y1, int x2, int y2)
+    {
+        Mouse("Pct_EditStamp_MouseDown", x1, y1);
+        Mouse("Pct_EditStamp_MouseMove", x2, y2);
+        Mouse("Pct_EditStamp_MouseUp", x2, y2);
+    }
+
+    protected void Key(string handler, Keys keys) => Ui.Call(Form, handler, null, new KeyEventArgs(keys));
+
+    protected List<string> Undo() => Ui.Run(() => Ui.Click(Form, "MenuEdit_Undo_Click"));
 
     public void Dispose()
     {
