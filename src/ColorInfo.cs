@@ -21,7 +21,7 @@ namespace StampSeal
                 int tempHue = 0;
                 if (max == normMaxR)
                 {
-                    tempHue = (int)(60.0 * ((normMaxG - normMaxB) / (max - min)) + 0 + 0.5);
+                    tempHue = (int)Math.Floor(60.0 * ((normMaxG - normMaxB) / (max - min)) + 0 + 0.5);
                 }
                 else if (max == normMaxG)
                 {

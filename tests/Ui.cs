@@ -51,8 +51,13 @@ static class Ui
             seen.Add(modal);
             FieldInfo text = Field(modal, "msgbox_text");
             if (text != null) messages.Add((string)text.GetValue(modal));
-            try { if (next < answers.Length) answers[next++](modal); else modal.DialogResult = DialogResult.Cancel; }
-            catch (Exception ex) { messages.Add(ex.ToString()); modal.DialogResult = DialogResult.Cancel; }
+            Action<Form> answer = next < answers.Length ? answers[next++] : Answer(DialogResult.Cancel);
+            // Answered from the message loop, so that the timer goes on for windows it opens.
+            modal.BeginInvoke((Action)(() =>
+            {
+                try { answer(modal); }
+                catch (Exception ex) { messages.Add(ex.ToString()); modal.DialogResult = DialogResult.Cancel; }
+            }));
         };
         timer.Start();
         action();
