@@ -339,7 +339,6 @@ public class Frm_SizeChange : Form
             (string.IsNullOrEmpty(Txt_NewHeight.Text)))
         {
             MessageBox.Show("表示内容に空欄の項目があります\r\n表示内容は全て入力してください", "異常");
-            DialogResult = DialogResult.None;
             return;
         }
 
@@ -356,12 +355,11 @@ public class Frm_SizeChange : Form
             int resizeHeight1 = int.Parse(strHeight);
             resizeWidth = resizeWidth1;
             resizeHeight = resizeHeight1;
-            Close();
+            DialogResult = DialogResult.OK;
         }
         catch (Exception ex)
         {
             Log.Instance.LogWrite(string.Format("Frm_SizeChange-Btn_OK_Click() {0}", ex));
-            DialogResult = DialogResult.None;
         }
     }
 
@@ -515,7 +513,6 @@ public class Frm_SizeChange : Form
         // 
         // Btn_OK
         // 
-        this.Btn_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
         this.Btn_OK.Location = new System.Drawing.Point(89, 277);
         this.Btn_OK.Name = "Btn_OK";
         this.Btn_OK.Size = new System.Drawing.Size(75, 23);

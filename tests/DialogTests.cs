@@ -18,8 +18,8 @@ public class DialogTests : FormTest
         {
             Find<TextBox>(f, "Txt_NewWidth").Text = "";
             Find<Button>(f, "Btn_OK").PerformClick();
-            stillOpen = f.Visible && f.DialogResult == DialogResult.None;
-            Find<Button>(f, "Btn_Cancel").PerformClick();
+            // Looked at once the dialog's own loop has gone on past the click.
+            f.BeginInvoke((Action)(() => { stillOpen = f.Visible; Find<Button>(f, "Btn_Cancel").PerformClick(); }));
         });
         Assert.Contains("表示内容に空欄の項目があります\r\n表示内容は全て入力してください", messages);
         Assert.True(stillOpen);

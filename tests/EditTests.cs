@@ -143,6 +143,28 @@ public class EditTests : FormTest
     }
 
     [Fact]
+    public void InkColourChangeChoosesAndRecoloursOnlyWhileTheStampColourIsFree()
+    {
+        Action<Form> choose = f =>
+        {
+            Ui.Get<TextBox>(f, "Txt_ColorR").Text = "40";
+            Ui.Get<TextBox>(f, "Txt_ColorG").Text = "50";
+            Ui.Get<TextBox>(f, "Txt_ColorB").Text = "60";
+            Ui.Get<Button>(f, "Btn_OK").PerformClick();
+        };
+        MakeStamp();
+        Assert.Empty(Ui.Run(() => Ui.Click(Form, "Menu_ColorChange_Click"), choose));
+        Assert.Equal(Color.FromArgb(230, 0, 18), EditStamp.GetPixel(15, 15));
+
+        Frm_StampSeal.Authentication = true;
+        Ui.Set(Form, "SW_EditStap_SavePossible", false);
+        MakeStamp();
+        Ui.Run(() => Ui.Click(Form, "Menu_ColorChange_Click"), choose);
+        Assert.Equal(Color.FromArgb(40, 50, 60), EditStamp.GetPixel(15, 15));
+        Assert.Equal(0, EditStamp.GetPixel(1, 1).A);
+    }
+
+    [Fact]
     public void UndoKeepsTwoStepsWithoutALicenceAndMoreWithOne()
     {
         foreach (bool licensed in new[] { false, true })
