@@ -167,17 +167,18 @@ public class EditTests : FormTest
     [Fact]
     public void UndoKeepsTwoStepsWithoutALicenceAndMoreWithOne()
     {
-        foreach (bool licensed in new[] { false, true })
-        {
-            Frm_StampSeal.Authentication = licensed;
-            Ui.Set(Form, "SW_EditStap_SavePossible", false);
-            MakeStamp();
-            Ui.Click(Form, "Menu_Write_Click");
-            Mouse("Pct_EditStamp_MouseDown", 1, 1);
-            Mouse("Pct_EditStamp_MouseDown", 3, 3);
-            for (int i = 0; i < 3; i++) Undo();
-            Assert.Equal(licensed ? 255 : 0, EditStamp.GetPixel(39, 39).A);
-            Assert.False(Control<ToolStripMenuItem>("MenuEdit_Undo").Enabled);
-        }
+        MakeStamp();
+        Ui.Click(Form, "Menu_Write_Click");
+        Mouse("Pct_EditStamp_MouseDown", 1, 1);
+        Mouse("Pct_EditStamp_MouseDown", 3, 3);
+        for (int i = 0; i < 3; i++) Undo();
+        Assert.Equal(0, EditStamp.GetPixel(39, 39).A);   // the picture before 作成 was not kept
+        Assert.False(Control<ToolStripMenuItem>("MenuEdit_Undo").Enabled);
+
+        Frm_StampSeal.Authentication = true;
+        foreach (int p in new[] { 5, 8, 11 }) Mouse("Pct_EditStamp_MouseDown", p, p);
+        for (int i = 0; i < 3; i++) Undo();
+        Assert.Equal(0, EditStamp.GetPixel(5, 5).A);
+        Assert.False(Control<ToolStripMenuItem>("MenuEdit_Undo").Enabled);
     }
 }

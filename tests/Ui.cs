@@ -43,9 +43,17 @@ static class Ui
         var seen = new HashSet<Form>();
         var messages = new List<string>();
         int next = 0;
+        DateTime start = DateTime.Now;
         using var timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
+            if (DateTime.Now - start > TimeSpan.FromSeconds(30))
+            {
+                // A window nobody answers would hang the run: cancel what is open and let the test fail.
+                messages.Add("timed out with " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Name + (f.Modal ? " (modal)" : ""))));
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.Cancel;
+                return;
+            }
             Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
             if (modal == null) return;
             seen.Add(modal);

@@ -7,7 +7,7 @@ runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 xvfb=()
 [ -n "${DISPLAY:-}" ] || xvfb=(xvfb-run -a -s "-screen 0 1280x1024x24")
 set +e
-"${xvfb[@]}" mono "$runner" tests/bin/Debug/net48/StampSeal.Tests.dll -parallel none -noshadow | tee /tmp/stampseal-tests.log
+timeout 1200 "${xvfb[@]}" mono "$runner" tests/bin/Debug/net48/StampSeal.Tests.dll -parallel none -noshadow | tee /tmp/stampseal-tests.log
 rc=${PIPESTATUS[0]}
 set -e
 # The plain closing line: N passed, N failed.
