@@ -553,10 +553,10 @@ public partial class Frm_StampSeal : System.Windows.Forms.Form
             g.Dispose();
             //枠のサイズを計算
             //拡大した際の、元画像サイズに一度セット
-            int wPointX = ImageMultiply < 0 ? sx * (Math.Abs(ImageMultiply) + 1) : sx / (Math.Abs(ImageMultiply) + 1);
-            int wPointY = ImageMultiply < 0 ? sy * (Math.Abs(ImageMultiply) + 1) : sy / (Math.Abs(ImageMultiply) + 1);
-            int wWidth = ImageMultiply < 0 ? wSelectWidth * (Math.Abs(ImageMultiply) + 1) : wSelectWidth / (Math.Abs(ImageMultiply) + 1);
-            int wHeight = ImageMultiply < 0 ? wSelectHeight * (Math.Abs(ImageMultiply) + 1) : wSelectHeight / (Math.Abs(ImageMultiply) + 1);
+            int wPointX = ToImagePoint(sx);
+            int wPointY = ToImagePoint(sy);
+            int wWidth = ToImagePoint(wSelectWidth);
+            int wHeight = ToImagePoint(wSelectHeight);
             //表示
             Txt_SelectCoordinate.Text = wPointX.ToString() + "×" + wPointY.ToString();
             Txt_SelectWidth.Text = wWidth.ToString();

@@ -67,7 +67,7 @@ namespace StampSeal
         }
 
         /// <summary>
-        /// 表示上の座標を画像の座標に直す(SelectFrame_Drawと同じ換算)
+        /// 表示上の座標・長さを拡大前の画像の座標・長さに直す
         /// </summary>
         private int ToImagePoint(int Point)
         {
