@@ -492,6 +492,27 @@ namespace StampSeal
             Frm_Infomation form = new Frm_Infomation(this);
             form.ShowDialog(this);
         }
+        /// <summary>
+        /// 画像サイズの変更
+        /// </summary>
+        private void Menu_SizeChange_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Frm_SizeChange.OldWidth = BitMP_EditStamp.Width;
+                Frm_SizeChange.OldHeight = BitMP_EditStamp.Height;
+                using (Frm_SizeChange form = new Frm_SizeChange(StampDataFlg))
+                {
+                    if (form.ShowDialog(this) != DialogResult.OK) return;
+                }
+                UndoObj.SetUndoData(this);
+                EditStamp_Set(DownSampling(BitMP_EditStamp, Frm_SizeChange.resizeWidth, Frm_SizeChange.resizeHeight));
+            }
+            catch (Exception ex)
+            {
+                LogInstance.LogWrite(string.Format("Menu_SizeChange_Click() {0}", ex));
+            }
+        }
         private void MenuEdit_Undo_Click(object sender, EventArgs e)
         {
             UndoEditBmp();

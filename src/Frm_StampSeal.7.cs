@@ -5,8 +5,6 @@ using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using static StampSeal.DownSample;
-
 namespace StampSeal
 {
     public partial class Frm_StampSeal : Form
@@ -217,28 +215,6 @@ namespace StampSeal
             {
                 Btn_StampColor_ColorSelect_Click(sender, e);
                 MenuEdit_StmpColorChg_Click(sender, e);
-            }
-        }
-
-        /// <summary>
-        /// 画像サイズの変更
-        /// </summary>
-        private void Menu_SizeChange_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                Frm_SizeChange.OldWidth = BitMP_EditStamp.Width;
-                Frm_SizeChange.OldHeight = BitMP_EditStamp.Height;
-                using (Frm_SizeChange form = new Frm_SizeChange(StampDataFlg))
-                {
-                    if (form.ShowDialog(this) != DialogResult.OK) return;
-                }
-                UndoObj.SetUndoData(this);
-                EditStamp_Set(DownSampling(BitMP_EditStamp, Frm_SizeChange.resizeWidth, Frm_SizeChange.resizeHeight));
-            }
-            catch (Exception ex)
-            {
-                LogInstance.LogWrite(string.Format("Menu_SizeChange_Click() {0}", ex));
             }
         }
     }
