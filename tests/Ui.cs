@@ -78,6 +78,15 @@ static class Ui
     /// <summary>Types path into a file dialog and presses its open/save button.</summary>
     public static Action<Form> File(FileDialog dialog, string path) => f =>
     {
+        // Mono's dialog makes picture thumbnails on a thread that holds a lock while it waits for
+        // this one, and closing the dialog takes that lock: stop the thread and let it let go first.
+        if (Get<object>(Get<object>(dialog, "mwfFileView"), "thumbCreator") is object creator)
+        {
+            Set(creator, "stopped", true);
+            object gate = Get<object>(creator, "lockobject");
+            do Application.DoEvents(); while (!System.Threading.Monitor.TryEnter(gate, 50));
+            System.Threading.Monitor.Exit(gate);
+        }
         Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
         Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
     };
