@@ -25,6 +25,7 @@ namespace StampSeal
         private static Boolean bLogExec = false;
         private const int LogMaxSize = 5000;
         private static List<string> ListLogLine = new List<string>();
+        private static Boolean bLogWriteFailed = false;
 
         private System.Text.Encoding shiftJISEncoding;
 
@@ -177,10 +178,10 @@ namespace StampSeal
                 }
 
                 log = string.Empty;
-                // DateTime.Now.ToString() follows the current culture. Only a culture that gives
-                // yyyy/MM/dd HH:mm:ss passes the start-up check on the next run.
-                log = DateTime.Now.ToString() + " --- " + data;
-                log = log.Replace("\n", ""); //乱暴に改行文字を削除している
+                // The date is written as yyyy/MM/dd HH:mm:ss in any culture, the form that the
+                // start-up check on the next run accepts.
+                log = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + " --- " + data;
+                log = log.Replace("\r", "").Replace("\n", ""); //乱暴に改行文字を削除している
 
                 // The oldest line is dropped before adding, so the count never exceeds LogMaxSize.
                 if (ListLogLine.Count() >= LogMaxSize)
@@ -204,7 +205,13 @@ namespace StampSeal
             }
             catch (Exception ex)
             {
-                LogWrite(ex.ToString());
+                // The failure is logged once; if that write fails the same way, it goes no deeper.
+                if (bLogWriteFailed == false)
+                {
+                    bLogWriteFailed = true;
+                    LogWrite(ex.ToString());
+                    bLogWriteFailed = false;
+                }
             }
         }
 

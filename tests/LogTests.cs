@@ -40,4 +40,29 @@ public class LogTests : FormTest
             Restart();
         }
     }
+
+    [Fact]
+    public void LinesKeepTheirFormThroughTheNextStartAndAFailedWriteReturns()
+    {
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        try
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+            File.WriteAllText("StampSeal.log", "");
+            Restart().LogWrite("一行目\r\n二行目");
+            Restart().LogWrite("次");
+            string[] lines = Lines();
+            Assert.Equal(2, lines.Length);
+            Assert.Matches(@"^\d{4}/\d{2}/\d{2} \d{2}:\d{2}:\d{2} --- 一行目二行目$", lines[0]);
+
+            File.Delete("StampSeal.log");
+            Directory.CreateDirectory("StampSeal.log");
+            Log.Instance.LogWrite("書けない");
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            Restart();
+        }
+    }
 }
