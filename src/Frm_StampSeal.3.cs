@@ -169,7 +169,7 @@ public partial class Frm_StampSeal : System.Windows.Forms.Form
                 ColorInfo.ColorData.Hue = ForeColor_H;
                 ColorInfo.ColorData.Saturation = ForeColor_S;
                 ColorInfo.ColorData.Value = ForeColor_V;
-                Frm_ColorSelect wFrmInstance = new Frm_ColorSelect();
+                using Frm_ColorSelect wFrmInstance = new Frm_ColorSelect();
                 if (wFrmInstance.ShowDialog(this) == DialogResult.OK)
                 {
                         //呼び出し元にもどす
@@ -223,7 +223,7 @@ public partial class Frm_StampSeal : System.Windows.Forms.Form
             ColorInfo.ColorData.Hue = BackColor_H;
             ColorInfo.ColorData.Saturation = BackColor_S;
             ColorInfo.ColorData.Value = BackColor_V;
-            Frm_ColorSelect wFrmInstance = new Frm_ColorSelect();
+            using Frm_ColorSelect wFrmInstance = new Frm_ColorSelect();
             if (wFrmInstance.ShowDialog(this) == DialogResult.OK)
             {
                 //呼び出し元にもどす
@@ -540,7 +540,7 @@ public partial class Frm_StampSeal : System.Windows.Forms.Form
             //座標ライン情報を設定
             Rectangle wRect = new Rectangle(sx, sy, wSelectWidth, wSelectHeight);
             //色が青の場合は白に、それ以外は青で枠を作る
-            Pen wPen = new Pen((LineColor.R == 0 && LineColor.G == 0 && LineColor.B == 255 ? Color.White : Color.Blue), 1);
+            using Pen wPen = new Pen((LineColor.R == 0 && LineColor.G == 0 && LineColor.B == 255 ? Color.White : Color.Blue), 1);
             wPen.DashStyle = DashStyle.DashDot;
             //前の座標ライン情報を消すため、コントロールのイメージをリフレッシュ
             Pct_EditStamp.Refresh();
@@ -716,7 +716,7 @@ public partial class Frm_StampSeal : System.Windows.Forms.Form
                 Graphics g = Graphics.FromImage(BitMP_EditStamp);
                 // The pen is 2 px wide around a 1×1 rectangle, so each click colours a small block
                 // rather than a single pixel.
-                Pen p = new Pen(Color.FromArgb(255, StmpSealColor_R, StmpSealColor_G, StmpSealColor_B), 2);
+                using Pen p = new Pen(Color.FromArgb(255, StmpSealColor_R, StmpSealColor_G, StmpSealColor_B), 2);
                 p.DashStyle = DashStyle.Solid;
                 Rectangle r = new Rectangle(clickX, clickY, 1, 1);
                 //枠を作る

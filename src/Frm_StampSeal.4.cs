@@ -202,7 +202,7 @@ namespace StampSeal
             try
             {
                 // ColorData is loaded from the text boxes before the dialog opens. int.Parse
-                // throws on empty or non-numeric text, and the exception is logged below.
+                // throws on empty text, and the user is told below.
                 if (Cmb_StampColor.Text == "RGB")
                 {
                     ColorInfo.ColorData.ColorR = int.Parse(Txt_StampColor1.Text);
@@ -228,7 +228,7 @@ namespace StampSeal
 
                 // The dialog is modal. The results are read back from ColorInfo.ColorData after it
                 // closes.
-                Frm_ColorSelect form = new Frm_ColorSelect();
+                using Frm_ColorSelect form = new Frm_ColorSelect();
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
                     if (Cmb_StampColor.Text == "RGB")
@@ -253,6 +253,11 @@ namespace StampSeal
                 StmpColor_H = ColorInfo.ColorData.Hue;
                 StmpColor_S = ColorInfo.ColorData.Saturation;
                 StmpColor_V = ColorInfo.ColorData.Value;
+            }
+            catch (FormatException)
+            {
+                // Leave clears a box with bad text, so a box that fails to parse here is blank.
+                MessageBox.Show("表示内容に空欄の項目があります\r\n表示内容は全て入力してください", "異常");
             }
             catch (Exception ex)
             {
@@ -489,7 +494,7 @@ namespace StampSeal
         /// <param name="e"></param>
         private void 製品情報ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Frm_Infomation form = new Frm_Infomation(this);
+            using Frm_Infomation form = new Frm_Infomation(this);
             form.ShowDialog(this);
         }
         /// <summary>

@@ -28,19 +28,20 @@ namespace StampSeal
                     try
                     {
                         var Formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        Formatter.Binder = new StpDataBinder();
                         using (var Stream = new System.IO.FileStream(OpnFileDlgStp.FileName, System.IO.FileMode.Open))
                         {
                             CALLOBJ = (StpData)Formatter.Deserialize(Stream);
+                        }
+                        if (CALLOBJ.Width > MaxPixcel || CALLOBJ.Height > MaxPixcel)
+                        {
+                            MessageBox.Show($"読込指定されたファイルが保持する画像の幅または高さが{MaxPixcel}pxを超過", "印影データファイルが規格外", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
                         }
                         StmpColor_R = StmpSealColor_R = ForeColor_R = CALLOBJ.R;
                         StmpColor_G = StmpSealColor_G = ForeColor_G = CALLOBJ.G;
                         StmpColor_B = StmpSealColor_B = ForeColor_B = CALLOBJ.B;
                         BitMP_OrgStamp = new Bitmap(CALLOBJ.Width, CALLOBJ.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-                        if (BitMP_OrgStamp.Width > MaxPixcel || BitMP_OrgStamp.Height > MaxPixcel)
-                        {
-                            MessageBox.Show($"読込指定されたファイルが保持する画像の幅または高さが{MaxPixcel}pxを超過", "印影データファイルが規格外", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            return;
-                        }
                         BitMP_EditStamp = CALLOBJ.MakeBitmap(BitMP_OrgStamp);
                         BitMP_EditClone = BitMP_EditStamp;
                     }
@@ -217,7 +218,11 @@ namespace StampSeal
                     Menu_EnabledSet();
                 }
             }
-            catch (Exception ex) { LogInstance.LogWrite(string.Format("MenuFile_StmpSave_Click() {0}", ex)); }
+            catch (Exception ex)
+            {
+                LogInstance.LogWrite(string.Format("MenuFile_StmpSave_Click() {0}", ex));
+                MessageBox.Show("印影データファイルの保存に失敗しました。", "保存異常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void MenuOhter_StmpExport_Click(object sender, EventArgs e)
@@ -239,7 +244,11 @@ namespace StampSeal
                     { BitMP_EditSpin.Save(ExportFileDlgStp.FileName); }
                 }
             }
-            catch (Exception ex) { LogInstance.LogWrite(string.Format("MenuOhter_StmpExport_Click() {0}", ex)); }
+            catch (Exception ex)
+            {
+                LogInstance.LogWrite(string.Format("MenuOhter_StmpExport_Click() {0}", ex));
+                MessageBox.Show("印影エクスポートファイルの保存に失敗しました。", "保存異常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void MenuEdit_StmpColorChg_Click(object sender, EventArgs e)
@@ -250,16 +259,16 @@ namespace StampSeal
                 Pct_EditStamp.Width = BitMP_EditClone.Width;
                 Pct_EditStamp.Height = BitMP_EditClone.Height;
                 UndoObj.SetUndoData(this);
+                int R = (byte)int.Parse(Txt_StampColor1.Text);
+                int G = (byte)int.Parse(Txt_StampColor2.Text);
+                int B = (byte)int.Parse(Txt_StampColor3.Text);
+
                 var Rectangle = new Rectangle(0, 0, BitMP_EditClone.Width, BitMP_EditClone.Height);
                 System.Drawing.Imaging.BitmapData BitmapData = BitMP_EditClone.LockBits(Rectangle, System.Drawing.Imaging.ImageLockMode.ReadWrite, BitMP_EditClone.PixelFormat);
                 IntPtr PTR = BitmapData.Scan0;
                 int Bytes = Math.Abs(BitmapData.Stride) * BitMP_EditClone.Height;
                 byte[] RGB = new byte[Bytes];
                 System.Runtime.InteropServices.Marshal.Copy(PTR, RGB, 0, Bytes);
-
-                int R = (byte)int.Parse(Txt_StampColor1.Text);
-                int G = (byte)int.Parse(Txt_StampColor2.Text);
-                int B = (byte)int.Parse(Txt_StampColor3.Text);
 
                 if (Cmb_StampColor.Text == "HSV")
                 {

@@ -91,26 +91,26 @@ namespace StampSeal {
 				}
 
 				try {
-					using (var fs = new FileStream(OpnFileDlg.FileName, FileMode.Open, FileAccess.Read)) {
-						BitMP_OrgStamp = new Bitmap(fs);
+					using (var fs = new FileStream(OpnFileDlg.FileName, FileMode.Open, FileAccess.Read))
+					using (var FileBitmap = new Bitmap(fs)) {
 						// The check runs after the whole file has been decoded, so an oversized
-						// image is still read fully before it is rejected. On rejection the return
-						// leaves BitMP_OrgStamp holding that image.
-						if (BitMP_OrgStamp.Width > MaxPixcel || BitMP_OrgStamp.Height > MaxPixcel) {
+						// image is still read fully before it is rejected. On rejection the images
+						// already open stay as they are.
+						if (FileBitmap.Width > MaxPixcel || FileBitmap.Height > MaxPixcel) {
 							MessageBox.Show(String.Format("読込指定された画像の幅または高さが{0}pxを超過",MaxPixcel), "取扱い規格外画像", MessageBoxButtons.OK, MessageBoxIcon.Information);
 							return;
 						}
-					}
 
-					Pnl_EditStamp.BackColor = System.Drawing.SystemColors.ControlLight;
-					// The image is redrawn onto a new 32-bit ARGB bitmap so that the pixel loops
-					// below can always assume 4 bytes per pixel, whatever format the file was
-					// stored in. Drawing it again also releases the bitmap's dependence on the
-					// file stream that has just been closed.
-					BitMP_EditStamp = new Bitmap(BitMP_OrgStamp.Width, BitMP_OrgStamp.Height, Drawing.Imaging.PixelFormat.Format32bppArgb);
-					using (var gr = Graphics.FromImage(BitMP_EditStamp)) {
-						gr.PageUnit = GraphicsUnit.Pixel;
-						gr.DrawImage(BitMP_OrgStamp, new Rectangle(0, 0, BitMP_OrgStamp.Width, BitMP_OrgStamp.Height));
+						Pnl_EditStamp.BackColor = System.Drawing.SystemColors.ControlLight;
+						// The image is redrawn onto a new 32-bit ARGB bitmap so that the pixel loops
+						// below can always assume 4 bytes per pixel, whatever format the file was
+						// stored in. It is drawn while the file stream is still open, which the
+						// decoded bitmap needs; the copy does not.
+						BitMP_EditStamp = new Bitmap(FileBitmap.Width, FileBitmap.Height, Drawing.Imaging.PixelFormat.Format32bppArgb);
+						using (var gr = Graphics.FromImage(BitMP_EditStamp)) {
+							gr.PageUnit = GraphicsUnit.Pixel;
+							gr.DrawImage(FileBitmap, new Rectangle(0, 0, FileBitmap.Width, FileBitmap.Height));
+						}
 					}
 
 					// 全画素を不透明にする
@@ -339,6 +339,7 @@ namespace StampSeal {
 			}
 			catch (Exception er) {
 				LogInstance.LogWrite(String.Format("Menu_Save_Click() {0}", er));
+				MessageBox.Show("画像データファイルの保存に失敗しました。", "保存異常", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 

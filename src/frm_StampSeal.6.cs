@@ -199,6 +199,21 @@ namespace StampSeal
             }
         }
 
+        /// <summary>
+        /// 印影データファイルから組み立てる型を StpData とその透過情報のリストに限る
+        /// </summary>
+        private class StpDataBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type StpType in new[] { typeof(StpData), typeof(System.Collections.Generic.List<byte>) })
+                {
+                    if (StpType.FullName == typeName) return StpType;
+                }
+                throw new System.Runtime.Serialization.SerializationException(typeName);
+            }
+        }
+
         //Undo
         public class Undo
         {
@@ -403,7 +418,7 @@ namespace StampSeal
         /// Returns nonzero on success and zero on failure, and IniFile_Write relies on that.
         /// </summary>
         [DllImport("KERNEL32.DLL", EntryPoint = "WritePrivateProfileString")]
-        private static extern long WritePrivateProfileString(
+        private static extern int WritePrivateProfileString(
               string lpAppName           //セクション名
             , string lpKeyName           //キー名
             , string lpValue             //キーの値

@@ -88,7 +88,7 @@ unsigned int GetPrivateProfileInt(const char *lpAppName, const char *lpKeyName, 
     return result;
 }
 
-long WritePrivateProfileString(const char *lpAppName, const char *lpKeyName, const char *lpString, const char *lpFileName)
+int WritePrivateProfileString(const char *lpAppName, const char *lpKeyName, const char *lpString, const char *lpFileName)
 {
     char path[4096], line[LINE_MAX_LEN], name[LINE_MAX_LEN];
     char **lines = NULL;

@@ -131,8 +131,10 @@ public class EditTests : FormTest
         MakeStamp();
         Bitmap before = (Bitmap)EditStamp.Clone();
         Control<TextBox>("Txt_StampColor1").Text = "10";
-        Control<TextBox>("Txt_StampColor2").Text = "120";
+        Control<TextBox>("Txt_StampColor2").Text = "";
         Control<TextBox>("Txt_StampColor3").Text = "30";
+        Ui.Click(Form, "MenuEdit_StmpColorChg_Click");
+        Control<TextBox>("Txt_StampColor2").Text = "120";
         Ui.Click(Form, "MenuEdit_StmpColorChg_Click");
         for (int y = 0; y < 40; y++)
             for (int x = 0; x < 40; x++)
