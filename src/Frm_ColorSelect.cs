@@ -57,6 +57,9 @@ namespace StampSeal
             Txt_ColorR.Text = ColorInfo.ColorData.ColorR.ToString();            //[ColorR]         
             Txt_ColorG.Text = ColorInfo.ColorData.ColorG.ToString();            //[ColorG]         
             Txt_ColorB.Text = ColorInfo.ColorData.ColorB.ToString();            //[ColorB]
+            BeforeR = ColorInfo.ColorData.ColorR;
+            BeforeG = ColorInfo.ColorData.ColorG;
+            BeforeB = ColorInfo.ColorData.ColorB;
             //---------------------------------------------------------------------
 
             //Colorsettingで現在設定されている設定を画面設定に落とし込む---
@@ -633,6 +636,7 @@ namespace StampSeal
 
                 // 右端の色の算出
                 ColorInfo.HSV2RGB(Hue, Saturation, Value, out R, out G, out B);
+                BitMP_Saturation?.Dispose();
                 BitMP_Saturation = new Bitmap(Pct_Saturation.Width, Pct_Saturation.Height);
                 Graphics g = Graphics.FromImage(this.BitMP_Saturation);
                 // The bar runs from white on the left to the colour computed above on the right.
@@ -701,6 +705,7 @@ namespace StampSeal
                 // saturation. It is used as the right end of the value bar.
                 ColorInfo.HSV2RGB(Hue, Saturation, Value, out R, out G, out B);
 
+                BitMP_Value?.Dispose();
                 BitMP_Value = new Bitmap(Pct_Value.Width, Pct_Value.Height);
                 Graphics g = Graphics.FromImage(this.BitMP_Value);
                 // The bar runs from black on the left to that brightest colour on the right.
@@ -759,79 +764,100 @@ namespace StampSeal
 
         private void MouseWheelHue(object sender, MouseEventArgs e)
         {
-            int d = 0;
-            // Convert.ToInt32 throws on non-numeric text. Text written by the other handlers is
-            // always an integer string.
-            int current = (Txt_Hue.Text == "") ? 0 : Convert.ToInt32(Txt_Hue.Text);
-            if (e.Delta > 0)
+            try
             {
-                d = current + 1;
-                // The hue is held at 0 to 359 and does not wrap around.
-                if (d > 359)
+                int d = 0;
+                // Convert.ToInt32 throws on non-numeric text that the box's Leave has not checked
+                // yet; the wheel then changes nothing.
+                int current = (Txt_Hue.Text == "") ? 0 : Convert.ToInt32(Txt_Hue.Text);
+                if (e.Delta > 0)
                 {
-                    d = 359;
+                    d = current + 1;
+                    // The hue is held at 0 to 359 and does not wrap around.
+                    if (d > 359)
+                    {
+                        d = 359;
+                    }
                 }
+                else
+                {
+                    d = current - 1;
+                    if (d < 0)
+                    {
+                        d = 0;
+                    }
+                }
+                Txt_Hue.Text = d.ToString();
+                CommonReDraw(true);
             }
-            else
+            catch (Exception exp)
             {
-                d = current - 1;
-                if (d < 0)
-                {
-                    d = 0;
-                }
+                Log.Instance.LogWrite(string.Format("MouseWheelHue() {0}", exp));
             }
-            Txt_Hue.Text = d.ToString();
-            CommonReDraw(true);
         }
 
         private void MouseWheelSaturation(object sender, MouseEventArgs e)
         {
-            int d = 0;
-            int current = (Txt_Saturation.Text == "") ? 0 : Convert.ToInt32(Txt_Saturation.Text);
-            if (e.Delta > 0)
+            try
             {
-                d = current + 1;
-                // Saturation is held at 0 to 100.
-                if (d > 100)
+                int d = 0;
+                int current = (Txt_Saturation.Text == "") ? 0 : Convert.ToInt32(Txt_Saturation.Text);
+                if (e.Delta > 0)
                 {
-                    d = 100;
+                    d = current + 1;
+                    // Saturation is held at 0 to 100.
+                    if (d > 100)
+                    {
+                        d = 100;
+                    }
                 }
+                else
+                {
+                    d = current - 1;
+                    if (d < 0)
+                    {
+                        d = 0;
+                    }
+                }
+                Txt_Saturation.Text = d.ToString();
+                CommonReDraw(true);
             }
-            else
+            catch (Exception exp)
             {
-                d = current - 1;
-                if (d < 0)
-                {
-                    d = 0;
-                }
+                Log.Instance.LogWrite(string.Format("MouseWheelSaturation() {0}", exp));
             }
-            Txt_Saturation.Text = d.ToString();
-            CommonReDraw(true);
         }
 
         private void MouseWheelValue(object sender, MouseEventArgs e)
         {
-            int d = 0;
-            int current = (Txt_Value.Text == "") ? 0 : Convert.ToInt32(Txt_Value.Text);
-            if (e.Delta > 0)
+            try
             {
-                d = current + 1;
-                // Value is held at 0 to 100.
-                if (d > 100)
+                int d = 0;
+                int current = (Txt_Value.Text == "") ? 0 : Convert.ToInt32(Txt_Value.Text);
+                if (e.Delta > 0)
                 {
-                    d = 100;
+                    d = current + 1;
+                    // Value is held at 0 to 100.
+                    if (d > 100)
+                    {
+                        d = 100;
+                    }
                 }
+                else
+                {
+                    d = current - 1;
+                    if (d < 0)
+                    {
+                        d = 0;
+                    }
+                }
+                Txt_Value.Text = d.ToString();
+                CommonReDraw(true);
             }
-            else
+            catch (Exception exp)
             {
-                d = current - 1;
-                if (d < 0)
-                {
-                    d = 0;
-                }
+                Log.Instance.LogWrite(string.Format("MouseWheelValue() {0}", exp));
             }
-            Txt_Value.Text = d.ToString();
-            CommonReDraw(true);
         }
 
         /// <summary>
@@ -851,65 +877,30 @@ namespace StampSeal
 
             // true means an H, S or V input changed, so RGB is recomputed from HSV. false means an
             // RGB box was left, so HSV is recomputed from RGB.
-            if (RgbHvs)
+            try
             {
-                //色の横軸を変更した時の処理
-                //HSVの値を変更したら最初にする処理
-                //フォームの値をHSV⇒RGBに変換する
-                Hue = (Txt_Hue.Text == "") ? 0 : int.Parse(Txt_Hue.Text);
-                // Saturation and value are read with byte.Parse. Text that passed the Leave checks
-                // is 0 to 100, which fits.
-                Saturation = (Txt_Saturation.Text == "") ? 0 : byte.Parse(Txt_Saturation.Text);
-                Value = (Txt_Value.Text == "") ? 0 : byte.Parse(Txt_Value.Text);
-
-                R = 0;
-                G = 0;
-                B = 0;
-
-                ColorInfo.HSV2RGB(Hue, Saturation, Value, out R, out G, out B);
-
-                // The RGB boxes are written before the draw calls below because every draw method
-                // reads its inputs back from the text boxes, not from these locals.
-                Txt_ColorR.Text = R.ToString();        //算出したRGB値を表示する
-                Txt_ColorG.Text = G.ToString();        //算出したRGB値を表示する
-                Txt_ColorB.Text = B.ToString();        //算出したRGB値を表示する
-
-                //サンプルPictureBoxを塗る
-                MapSaturation_Draw();    //彩度ラインでPictureBoxを塗る
-                MapValue_Draw();         //明度マップでPictureBoxを塗る
-                Sample_Draw();           //設定色でPictureboxを塗る
-                MarkHue_Draw();          //色相マップで現在設定されている値のマークをする
-                MarkSaturation_Draw();   //彩度マップで現在設定されている値のマークをする
-                MarkValue_Draw();        //明度マップで現在設定されている値のマークをする
-            }
-            else
-            {
-                //色の縦軸を変更した時の処理
-                //RGBの値を変更したら最初にする処理
-                //フォームの値をRGB⇒HSVに変換する
-                R = (Txt_ColorR.Text == "") ? 0 : byte.Parse(Txt_ColorR.Text);
-                G = (Txt_ColorG.Text == "") ? 0 : byte.Parse(Txt_ColorG.Text);
-                B = (Txt_ColorB.Text == "") ? 0 : byte.Parse(Txt_ColorB.Text);
-
-                // Skip the RGB to HSV conversion when R, G and B are unchanged since the last
-                // call. Leaving an RGB box without editing it then keeps the H, S and V that were
-                // typed, instead of replacing them with values recomputed from the rounded RGB.
-                // For example, tabbing from Txt_Value through the three RGB boxes leaves the HSV
-                // boxes alone. BeforeR, BeforeG and BeforeB start at 0, so on first use, an RGB
-                // entry of 0,0,0 is treated as unchanged.
-                if (!((this.BeforeR == R) && (this.BeforeG == G) && (this.BeforeB == B)))
+                if (RgbHvs)
                 {
-                    Hue = 0;
-                    Saturation = 0;
-                    Value = 0;
+                    //色の横軸を変更した時の処理
+                    //HSVの値を変更したら最初にする処理
+                    //フォームの値をHSV⇒RGBに変換する
+                    Hue = (Txt_Hue.Text == "") ? 0 : int.Parse(Txt_Hue.Text);
+                    // Saturation and value are read with byte.Parse. Text that passed the Leave checks
+                    // is 0 to 100, which fits.
+                    Saturation = (Txt_Saturation.Text == "") ? 0 : byte.Parse(Txt_Saturation.Text);
+                    Value = (Txt_Value.Text == "") ? 0 : byte.Parse(Txt_Value.Text);
 
-                    //色の計算はすべてRGBを起点にして行う
-                    ColorInfo.RGB2HSV(R, G, B, out Hue, out Saturation, out Value);
-                    // The HSV boxes are written before the redraws because the map and mark
-                    // methods read them.
-                    Txt_Hue.Text = Hue.ToString();                // 値を変更したフォーム
-                    Txt_Saturation.Text = Saturation.ToString();  // 値を変更したフォーム
-                    Txt_Value.Text = Value.ToString();            // 値を変更したフォーム
+                    R = 0;
+                    G = 0;
+                    B = 0;
+
+                    ColorInfo.HSV2RGB(Hue, Saturation, Value, out R, out G, out B);
+
+                    // The RGB boxes are written before the draw calls below because every draw method
+                    // reads its inputs back from the text boxes, not from these locals.
+                    Txt_ColorR.Text = R.ToString();        //算出したRGB値を表示する
+                    Txt_ColorG.Text = G.ToString();        //算出したRGB値を表示する
+                    Txt_ColorB.Text = B.ToString();        //算出したRGB値を表示する
 
                     //サンプルPictureBoxを塗る
                     MapSaturation_Draw();    //彩度ラインでPictureBoxを塗る
@@ -919,11 +910,53 @@ namespace StampSeal
                     MarkSaturation_Draw();   //彩度マップで現在設定されている値のマークをする
                     MarkValue_Draw();        //明度マップで現在設定されている値のマークをする
                 }
+                else
+                {
+                    //色の縦軸を変更した時の処理
+                    //RGBの値を変更したら最初にする処理
+                    //フォームの値をRGB⇒HSVに変換する
+                    R = (Txt_ColorR.Text == "") ? 0 : byte.Parse(Txt_ColorR.Text);
+                    G = (Txt_ColorG.Text == "") ? 0 : byte.Parse(Txt_ColorG.Text);
+                    B = (Txt_ColorB.Text == "") ? 0 : byte.Parse(Txt_ColorB.Text);
+
+                    // Skip the RGB to HSV conversion when R, G and B are unchanged since the last
+                    // call. Leaving an RGB box without editing it then keeps the H, S and V that were
+                    // typed, instead of replacing them with values recomputed from the rounded RGB.
+                    // For example, tabbing from Txt_Value through the three RGB boxes leaves the HSV
+                    // boxes alone. BeforeR, BeforeG and BeforeB start at the colour the dialog opened
+                    // with.
+                    if (!((this.BeforeR == R) && (this.BeforeG == G) && (this.BeforeB == B)))
+                    {
+                        Hue = 0;
+                        Saturation = 0;
+                        Value = 0;
+
+                        //色の計算はすべてRGBを起点にして行う
+                        ColorInfo.RGB2HSV(R, G, B, out Hue, out Saturation, out Value);
+                        // The HSV boxes are written before the redraws because the map and mark
+                        // methods read them.
+                        Txt_Hue.Text = Hue.ToString();                // 値を変更したフォーム
+                        Txt_Saturation.Text = Saturation.ToString();  // 値を変更したフォーム
+                        Txt_Value.Text = Value.ToString();            // 値を変更したフォーム
+
+                        //サンプルPictureBoxを塗る
+                        MapSaturation_Draw();    //彩度ラインでPictureBoxを塗る
+                        MapValue_Draw();         //明度マップでPictureBoxを塗る
+                        Sample_Draw();           //設定色でPictureboxを塗る
+                        MarkHue_Draw();          //色相マップで現在設定されている値のマークをする
+                        MarkSaturation_Draw();   //彩度マップで現在設定されている値のマークをする
+                        MarkValue_Draw();        //明度マップで現在設定されている値のマークをする
+                    }
+                }
+                //ひとつ前のRGB値を保存する
+                this.BeforeR = R;
+                this.BeforeG = G;
+                this.BeforeB = B;
             }
-            //ひとつ前のRGB値を保存する
-            this.BeforeR = R;
-            this.BeforeG = G;
-            this.BeforeB = B;
+            catch (Exception exp)
+            {
+                Log.Instance.LogWrite(string.Format("CommonReDraw() {0}", exp));
+            }
         }
 
         /// <summary>

@@ -143,7 +143,7 @@ public class Frm_SizeChange : Form
         String errorMsg = String.Empty;
 
         // 入力の最大値・最小値を取得
-        max = OldHeight;
+        max = kind == SizeChangeKind.WidthPixel ? OldWidth : OldHeight;
         cut = 100;  //%
 
         // 入力の最大・最小エラーメッセージ
@@ -151,19 +151,24 @@ public class Frm_SizeChange : Form
 
         // チェック有無
         string strnum = string.Empty;
+        // 入力異常時にクリアしてフォーカスを戻す入力エリア
+        TextBox InputBox = Txt_NewHeight;
         switch (kind)
         {
             case SizeChangeKind.WidthPixel:
                 strnum = Txt_NewWidth.Text;
+                InputBox = Txt_NewWidth;
                 break;
             case SizeChangeKind.HeightPixel:
                 strnum = Txt_NewHeight.Text;
                 break;
             case SizeChangeKind.WidthRatio:
                 strnum = Txt_NewWidthRatio.Text;
+                InputBox = Txt_NewWidthRatio;
                 break;
             case SizeChangeKind.HeightRatio:
                 strnum = Txt_NewHeightRatio.Text;
+                InputBox = Txt_NewHeightRatio;
                 break;
             default:
                 break;
@@ -180,16 +185,16 @@ public class Frm_SizeChange : Form
         {
             MessageBox.Show("画像サイズは整数で入力してください", "異常");
 
-            Txt_NewHeight.Text = "";
-            Txt_NewHeight.Focus();
+            InputBox.Text = "";
+            InputBox.Focus();
             return;
         }
         if (strnum.IndexOf(".") >= 0)
         {
             MessageBox.Show("画像サイズは整数で入力してください", "異常");
 
-            Txt_NewHeight.Text = "";
-            Txt_NewHeight.Focus();
+            InputBox.Text = "";
+            InputBox.Focus();
             return;
         }
 
@@ -197,8 +202,8 @@ public class Frm_SizeChange : Form
         {
             MessageBox.Show("画像サイズは整数で入力してください", "異常");
 
-            Txt_NewHeight.Text = "";
-            Txt_NewHeight.Focus();
+            InputBox.Text = "";
+            InputBox.Focus();
             return;
         }
 
@@ -212,8 +217,7 @@ public class Frm_SizeChange : Form
             {
                 case SizeChangeKind.WidthPixel:
                 case SizeChangeKind.HeightPixel:
-                    // The pixel limit is taken from OldHeight for both width and height, so a
-                    // pixel entry must lie in 1..OldHeight.
+                    // A width must lie in 1..OldWidth and a height in 1..OldHeight.
                     if (num < 1 || num > max)
                     {
                         ResultFlg = true;
@@ -323,8 +327,8 @@ public class Frm_SizeChange : Form
 
             MessageBox.Show(errorMsg, "異常");
 
-            Txt_NewHeight.Text = "";
-            Txt_NewHeight.Focus();
+            InputBox.Text = "";
+            InputBox.Focus();
         }
     }
 
@@ -360,6 +364,8 @@ public class Frm_SizeChange : Form
         catch (Exception ex)
         {
             Log.Instance.LogWrite(string.Format("Frm_SizeChange-Btn_OK_Click() {0}", ex));
+
+            MessageBox.Show("画像サイズは整数で入力してください", "異常");
         }
     }
 

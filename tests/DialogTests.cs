@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
@@ -36,6 +37,32 @@ public class DialogTests : FormTest
         Assert.Equal(0, EditStamp.GetPixel(1, 1).A);
         Undo();
         Assert.Equal(new Size(40, 40), EditStamp.Size);
+    }
+
+    [Fact]
+    public void SizeChangeChecksAWidthAgainstTheWidthAndClearsTheBoxInError()
+    {
+        Frm_StampSeal.Authentication = true;
+        MakeStamp(Ui.Picture(60, 40, (x, y) => Color.White));
+        var boxes = new List<string[]>();
+        var messages = Ui.Run(() => Ui.Click(Form, "Menu_SizeChange_Click"), f =>
+        {
+            TextBox width = Find<TextBox>(f, "Txt_NewWidth"), height = Find<TextBox>(f, "Txt_NewHeight");
+            foreach (string text in new[] { "50", "abc", "1.5", "-3" })
+            {
+                width.Text = text;
+                Ui.Click(f, "Txt_NewWidth_Leave");
+                boxes.Add(new[] { width.Text, Find<TextBox>(f, "Txt_NewWidthRatio").Text, height.Text });
+            }
+            width.Text = "abc";
+            Find<Button>(f, "Btn_OK").PerformClick();
+            f.BeginInvoke((Action)(() => { boxes.Add(new[] { f.Visible.ToString() }); Find<Button>(f, "Btn_Cancel").PerformClick(); }));
+        });
+        Assert.Equal(new[] { "50", "83", "33" }, boxes[0]);
+        Assert.All(boxes.Skip(1).Take(3), b => Assert.Equal(new[] { "", "83", "33" }, b));
+        Assert.Equal(new[] { "True" }, boxes[4]);
+        Assert.Equal(4, messages.Count(m => m == "画像サイズは整数で入力してください"));
+        Assert.Equal(new Size(60, 40), EditStamp.Size);
     }
 
     [Fact]
@@ -126,5 +153,21 @@ public class DialogTests : FormTest
         Assert.Equal(10, ColorInfo.ColorData.ColorR);
         Assert.Equal(new[] { "10", "20", "30" }, new[] { Control<TextBox>("Txt_BackColor1").Text, Control<TextBox>("Txt_BackColor2").Text, Control<TextBox>("Txt_BackColor3").Text });
         Assert.Equal(Color.FromArgb(10, 20, 30), Control<Label>("Lbl_BackSample").BackColor);
+    }
+
+    [Fact]
+    public void ColourSelectBarsAndWheelLeaveABoxNotYetCheckedAlone()
+    {
+        ColorInfo.ColorData.ColorR = 200;
+        ColorInfo.ColorData.Hue = 0;
+        ColorInfo.ColorData.Saturation = ColorInfo.ColorData.Value = 100;
+        using var f = new Frm_ColorSelect();
+        f.Show();
+        Find<TextBox>(f, "Txt_Saturation").Text = "abc";
+        Ui.Call(f, "Pct_Hue_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 120, 5, 0));
+        Assert.Equal("120", Find<TextBox>(f, "Txt_Hue").Text);
+        Find<TextBox>(f, "Txt_Hue").Text = "x";
+        Ui.Call(f, "MouseWheelHue", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+        Assert.Equal("x", Find<TextBox>(f, "Txt_Hue").Text);
     }
 }
