@@ -37,12 +37,12 @@ namespace StampSeal
 
             try
             {
-                Stream imgstr_btn = assembly.GetManifestResourceStream("StampSeal.Select.png");
-                if (imgstr_btn != null)
+                Stream imgStream = assembly.GetManifestResourceStream("StampSeal.Select.png");
+                if (imgStream != null)
                 {
                     // If the resource is absent, BitMP_Mark stays null, and the marks are moved
                     // but show no image.
-                    BitMP_Mark = new Bitmap(imgstr_btn);
+                    BitMP_Mark = new Bitmap(imgStream);
                 }
             }
             catch
@@ -583,12 +583,12 @@ namespace StampSeal
             {
                 Assembly assembly = Assembly.GetExecutingAssembly();
 
-                Stream imgstr_btn = assembly.GetManifestResourceStream("StampSeal.ColorBar.png");
-                if (imgstr_btn != null)
+                Stream imgStream = assembly.GetManifestResourceStream("StampSeal.ColorBar.png");
+                if (imgStream != null)
                 {
                     // The hue bar uses a fixed image. Its 361-pixel width is assumed by the
                     // pixel-per-degree mapping.
-                    Pct_Hue.Image = new Bitmap(imgstr_btn);
+                    Pct_Hue.Image = new Bitmap(imgStream);
                 }
             }
             catch (Exception exp)

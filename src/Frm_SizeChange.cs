@@ -381,21 +381,21 @@ public class Frm_SizeChange : Form
     /// <summary>
     /// ピクセル値からRATIOを算出
     /// </summary>
-    private float Pixel2Ratio(bool Flag, float Pixel)
+    private float Pixel2Ratio(bool IsWidth, float Pixel)
     {
-        // Flag true selects OldWidth and false selects OldHeight. The float result is truncated by
+        // IsWidth true selects OldWidth and false selects OldHeight. The float result is truncated by
         // callers, for example 150/200*100 = 75, while 1/3*100 = 33.33 shows as 33.
-        return (float)((float)Pixel / (Flag ? OldWidth : OldHeight) * 100d);
+        return (float)(Pixel / (IsWidth ? OldWidth : OldHeight) * 100d);
     }
 
     /// <summary>
     /// RATIOからピクセル値を算出
     /// </summary>
-    private float Ratio2Pixel(bool Flag, float Ratio)
+    private float Ratio2Pixel(bool IsWidth, float Ratio)
     {
-        // Flag true selects OldWidth and false selects OldHeight. For example, 300*33/100 = 99,
+        // IsWidth true selects OldWidth and false selects OldHeight. For example, 300*33/100 = 99,
         // which callers cast to int 99.
-        return (float)((Flag ? OldWidth : OldHeight) * Ratio / 100d);
+        return (float)((IsWidth ? OldWidth : OldHeight) * Ratio / 100d);
     }
 
     protected override void Dispose(bool disposing)

@@ -291,7 +291,6 @@ namespace StampSeal
                     StmpSealColor_G = obj.StmpSealColor_G;
                     StmpSealColor_B = obj.StmpSealColor_B;
                     StampDataFlg = obj.StampDataFlg;
-                    SW_Permeation = obj.SW_Permeation;
                 }
 
                 //画像のMAXサイズ
@@ -464,7 +463,6 @@ namespace StampSeal
         /// </summary>
         public static bool IniFile_Read()
         {
-            StringBuilder sb = new StringBuilder(1024);
             int Val = 0;
             string str = System.IO.Directory.GetCurrentDirectory() + @"\" + IniFileName;
 
@@ -555,7 +553,6 @@ namespace StampSeal
         /// </summary>
         public static bool IniFile_Write()
         {
-            StringBuilder sb = new StringBuilder(1024);
             string str = System.IO.Directory.GetCurrentDirectory() + @"\" + IniFileName;
 
             if (WritePrivateProfileString("FORE_COLOR", "COLOR_R", IniFileData.ForeColor_R.ToString(), str) == 0) return false;

@@ -467,14 +467,13 @@ public partial class Frm_StampSeal : System.Windows.Forms.Form
                     {
                         wLow1 = BasisPoint - Correction;
                     }
-                    int wLow2 = Value;
-                        if (wLow1 <= wLow2)
+                    if (wLow1 <= Value)
+                    {
+                        if (Value <= (BasisPoint + Correction > 100 ? 100 : BasisPoint + Correction))
                         {
-                            if (wLow2 <= (BasisPoint + Correction > 100 ? 100 : BasisPoint + Correction))
-                            {
                             return true;
                         }
-                        }
+                    }
                     return false;
                 // 明度
                 case "V":
@@ -490,10 +489,9 @@ public partial class Frm_StampSeal : System.Windows.Forms.Form
                     {
                         wHigh1 = BasisPoint - Correction;
                     }
-                    int wHigh2 = Value;
-                    if (wHigh1 <= wHigh2)
+                    if (wHigh1 <= Value)
                     {
-                        if (wHigh2 <= (BasisPoint + Correction > 100 ? 100 : BasisPoint + Correction))
+                        if (Value <= (BasisPoint + Correction > 100 ? 100 : BasisPoint + Correction))
                         {
                             return true;
                         }
@@ -526,9 +524,9 @@ public partial class Frm_StampSeal : System.Windows.Forms.Form
             else if (clickY >= Pct_EditStamp.Height)
             { clickY = Pct_EditStamp.Height - 1; }
             //Width
-            int wSelectWidth = Math.Abs(clickX - PointStart.X) + 0;
+            int wSelectWidth = Math.Abs(clickX - PointStart.X);
             //Height
-            int wSelectHeight = Math.Abs(clickY - PointStart.Y) + 0;
+            int wSelectHeight = Math.Abs(clickY - PointStart.Y);
             if (wSelectWidth == 0 || wSelectHeight == 0)
             {
                 //Width or Heightが0の場合は処理を抜ける
@@ -591,8 +589,7 @@ public partial class Frm_StampSeal : System.Windows.Forms.Form
     {
         // ((float)[指定px]／(float)[指定方向px] * 100d) + 0.5d の結果がintで切り捨てられるので
         // doubleで四捨五入
-        int Ratio = (int)(((float)Pixel / (float)OtherPixel * 100d) + 0.5d);
-        return Ratio;
+        return (int)(((float)Pixel / OtherPixel * 100d) + 0.5d);
     }
 
     /// <summary>
@@ -604,8 +601,7 @@ public partial class Frm_StampSeal : System.Windows.Forms.Form
     {
         // (指定pix * (float)率 + 0.5d) の結果がintで切り捨てられるので
         // doubleで四捨五入
-        int PixcelData = (int)(((float)BasePixel * (float)Ratio / 100d) + 0.5d);
-        return PixcelData;
+        return (int)(((float)BasePixel * Ratio / 100d) + 0.5d);
     }
 
     //*******************************************************************

@@ -82,10 +82,7 @@ namespace StampSeal
         {
             try
             {
-                int intW, intH;
                 double Mag;
-                intW = Pct_EditStamp.Width;
-                intH = Pct_EditStamp.Height;
                 // ImageMultiply is a zoom step where 0 means 100%. Negative steps divide and
                 // positive steps multiply: -1 gives 50, -2 gives 33.33…, 2 gives 300.
                 Mag = (ImageMultiply < 0) ? 100.0 / (Math.Abs(ImageMultiply) + 1) : 100.0 * (Math.Abs(ImageMultiply) + 1);
@@ -108,8 +105,8 @@ namespace StampSeal
                 {
                     Txt_ImageHeight.ForeColor = System.Drawing.SystemColors.ControlText;
                 }
-                Txt_ImageWidth.Text = intW.ToString();
-                Txt_ImageHeight.Text = intH.ToString();
+                Txt_ImageWidth.Text = Pct_EditStamp.Width.ToString();
+                Txt_ImageHeight.Text = Pct_EditStamp.Height.ToString();
                 // Only negative steps can give a fraction, so only they are shown to two decimals.
                 // For example, -2 shows as "33.33".
                 Txt_Magnification.Text = (ImageMultiply < 0)? Mag.ToString("0.00") : Mag.ToString();

@@ -12,8 +12,7 @@ namespace StampSeal
             {
                 if (SW_EditStap_SavePossible)
                 {
-                    DialogResult WARRESULT = MessageBox.Show("画像データを保存していません\r\n新たな画像データを開きますか", "読み出し確認", MessageBoxButtons.YesNo);
-                    if (WARRESULT == DialogResult.No) { return; }
+                    if (MessageBox.Show("画像データを保存していません\r\n新たな画像データを開きますか", "読み出し確認", MessageBoxButtons.YesNo) == DialogResult.No) { return; }
                 }
                 if (OpnFileDlgStp.ShowDialog() == DialogResult.OK)
                 {
@@ -24,25 +23,25 @@ namespace StampSeal
                         MessageBox.Show("印影データファイル(*.stp)を選択してください", "異常");
                         return;
                     }
-                    StpData CALLOBJ;
+                    StpData StampData;
                     try
                     {
                         var Formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                         Formatter.Binder = new StpDataBinder();
                         using (var Stream = new System.IO.FileStream(OpnFileDlgStp.FileName, System.IO.FileMode.Open))
                         {
-                            CALLOBJ = (StpData)Formatter.Deserialize(Stream);
+                            StampData = (StpData)Formatter.Deserialize(Stream);
                         }
-                        if (CALLOBJ.Width > MaxPixcel || CALLOBJ.Height > MaxPixcel)
+                        if (StampData.Width > MaxPixcel || StampData.Height > MaxPixcel)
                         {
                             MessageBox.Show($"読込指定されたファイルが保持する画像の幅または高さが{MaxPixcel}pxを超過", "印影データファイルが規格外", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
-                        StmpColor_R = StmpSealColor_R = ForeColor_R = CALLOBJ.R;
-                        StmpColor_G = StmpSealColor_G = ForeColor_G = CALLOBJ.G;
-                        StmpColor_B = StmpSealColor_B = ForeColor_B = CALLOBJ.B;
-                        BitMP_OrgStamp = new Bitmap(CALLOBJ.Width, CALLOBJ.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-                        BitMP_EditStamp = CALLOBJ.MakeBitmap(BitMP_OrgStamp);
+                        StmpColor_R = StmpSealColor_R = ForeColor_R = StampData.R;
+                        StmpColor_G = StmpSealColor_G = ForeColor_G = StampData.G;
+                        StmpColor_B = StmpSealColor_B = ForeColor_B = StampData.B;
+                        BitMP_OrgStamp = new Bitmap(StampData.Width, StampData.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                        BitMP_EditStamp = StampData.MakeBitmap(BitMP_OrgStamp);
                         BitMP_EditClone = BitMP_EditStamp;
                     }
                     catch
@@ -199,11 +198,11 @@ namespace StampSeal
                         return;
                     }
 
-                    StpData CALLOBJ = new StpData(BitMP_EditStamp, (byte)StmpSealColor_R, (byte)StmpSealColor_G, (byte)StmpSealColor_B);
+                    StpData StampData = new StpData(BitMP_EditStamp, (byte)StmpSealColor_R, (byte)StmpSealColor_G, (byte)StmpSealColor_B);
                     var Formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     using (var Stream = new System.IO.FileStream(SveFileDlgStp.FileName, System.IO.FileMode.Create))
                     {
-                        Formatter.Serialize(Stream, CALLOBJ);
+                        Formatter.Serialize(Stream, StampData);
                     }
                     BitMP_OrgStamp = BitMP_EditStamp;
                     Pct_OrgStamp.Width = ImageOrgMaxArea >= BitMP_OrgStamp.Width ? BitMP_OrgStamp.Width : ImageOrgMaxArea;
@@ -263,30 +262,30 @@ namespace StampSeal
                 int G = (byte)int.Parse(Txt_StampColor2.Text);
                 int B = (byte)int.Parse(Txt_StampColor3.Text);
 
-                var Rectangle = new Rectangle(0, 0, BitMP_EditClone.Width, BitMP_EditClone.Height);
-                System.Drawing.Imaging.BitmapData BitmapData = BitMP_EditClone.LockBits(Rectangle, System.Drawing.Imaging.ImageLockMode.ReadWrite, BitMP_EditClone.PixelFormat);
-                IntPtr PTR = BitmapData.Scan0;
-                int Bytes = Math.Abs(BitmapData.Stride) * BitMP_EditClone.Height;
-                byte[] RGB = new byte[Bytes];
-                System.Runtime.InteropServices.Marshal.Copy(PTR, RGB, 0, Bytes);
+                var rect = new Rectangle(0, 0, BitMP_EditClone.Width, BitMP_EditClone.Height);
+                System.Drawing.Imaging.BitmapData bmpData = BitMP_EditClone.LockBits(rect, System.Drawing.Imaging.ImageLockMode.ReadWrite, BitMP_EditClone.PixelFormat);
+                IntPtr ptr = bmpData.Scan0;
+                int byte_size = Math.Abs(bmpData.Stride) * BitMP_EditClone.Height;
+                byte[] img = new byte[byte_size];
+                System.Runtime.InteropServices.Marshal.Copy(ptr, img, 0, byte_size);
 
                 if (Cmb_StampColor.Text == "HSV")
                 {
                     ColorInfo.HSV2RGB(ColorInfo.ColorData.Hue, ColorInfo.ColorData.Saturation, ColorInfo.ColorData.Value, out R, out G, out B);
                 }
 
-                for (int counter = 0; counter < BitmapData.Height; counter++)
+                for (int y = 0; y < bmpData.Height; y++)
                 {
-                    for (int i = 0; i < BitmapData.Width; i++)
+                    for (int x = 0; x < bmpData.Width; x++)
                     {
-                        int SEEK = (counter * BitmapData.Stride) + (i * 4);
-                        RGB[SEEK + 0] = (byte)B;
-                        RGB[SEEK + 1] = (byte)G;
-                        RGB[SEEK + 2] = (byte)R;
+                        int pos = (y * bmpData.Stride) + (x * 4);
+                        img[pos] = (byte)B;
+                        img[pos + 1] = (byte)G;
+                        img[pos + 2] = (byte)R;
                     }
                 }
-                System.Runtime.InteropServices.Marshal.Copy(RGB, 0, PTR, Bytes);
-                BitMP_EditClone.UnlockBits(BitmapData);
+                System.Runtime.InteropServices.Marshal.Copy(img, 0, ptr, byte_size);
+                BitMP_EditClone.UnlockBits(bmpData);
                 StmpSealColorSave();
                 Pct_EditStamp.Image = BitMP_EditClone;
                 BitMP_EditStamp = BitMP_EditClone;

@@ -450,7 +450,7 @@ namespace StampSeal {
 				// there and copied back before UnlockBits.
 				int byte_size = Math.Abs(bmpData.Stride) * BitMP_EditStamp.Height;
 				byte[] img = new byte[byte_size];
-				// ロックした領域のptr指し値をmg配列にコピー
+				// ロックした領域のptr指し値をimg配列にコピー
 				Marshal.Copy(ptr, img, 0, byte_size);
 
 				for (int y = 0; y < bmpData.Height; y++) {
